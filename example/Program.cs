@@ -42,6 +42,7 @@ Scenes.Until(() =>
 Engine.Step();
 FailScreenScore fail = Scenes.Find<FailScreenScore>();
 Scenes.Until(() => fail.audio.loop);
+Scenes.Run(1);
 Console.WriteLine($"score {fail.GetComponent<TextMesh>().text}, old best {fail.bestScore.text}, new record sign at {fail.newRecordObj.transform.position}");
 Scenes.Tap(Scenes.OnScreen(Scenes.Find<ToLevelButtonScript>().gameObject));
 ShowBest();
