@@ -22,11 +22,9 @@ YoutubersButton youtubers = Scenes.Find<YoutubersButton>();
 foreach (GUITexture button in new[] { youtubers.ytMainBtn, youtubers.ytJarDev, youtubers.ytXBtn })
 {
 	Scenes.Tap(Scenes.OnScreen(button));
-	Engine.Step();
 }
 Console.WriteLine("panel shown: " + youtubers.youtuberStuff.activeSelf);
 Scenes.Tap(Scenes.OnScreen(Scenes.Find<TitleAnimScript>().playBtn));
-Engine.Step();
 FailureHandler failure = Scenes.Find<FailureHandler>();
 Scenes.FollowPucks(20);
 Console.WriteLine("score " + failure.thePhysicalGlove.GetComponent<PhysicalGloveScript>().scoreText.text);
@@ -39,7 +37,6 @@ Scenes.Until(() =>
 	}
 	return Application.loadedLevelName == "FailScene";
 });
-Engine.Step();
 FailScreenScore fail = Scenes.Find<FailScreenScore>();
 Scenes.Until(() => fail.audio.loop);
 Scenes.Run(1);

@@ -60,9 +60,7 @@ public static class Scenes
 		{
 			Gui("SocialIcon" + i, 0, 0).gameObject.AddComponent<SocialIcons>().iconNum = i;
 		}
-		AudioSource music = Sound(Make("Music", 0, 0), "music", 60);
-		music.loop = true;
-		music.volume = 0.8f;
+		Sound(Make("Music", 0, 0), "music", 60).volume = 0.8f;
 		Make("Flare", 0, 3).AddComponent<FlareFlicker>();
 		Make("Light", 0, 5).AddComponent<LightSwing>().addRotZ = 30;
 	}
@@ -156,11 +154,11 @@ public static class Scenes
 		return Object.FindObjectsOfType<T>()[0];
 	}
 
-	public static void Run(float seconds, params Touch[] touches)
+	public static void Run(float seconds)
 	{
 		for (float time = 0; time < seconds; time += Time.deltaTime)
 		{
-			Engine.Step(touches);
+			Engine.Step();
 		}
 	}
 
