@@ -4,7 +4,7 @@ public class PuckShoot : MonoBehaviour
 {
 
 	private Transform myTransform;
-	private Vector3 moveDirection;
+	private Vector3 aimPoint;
 	
 	private float speed;
 
@@ -13,12 +13,12 @@ public class PuckShoot : MonoBehaviour
 		
 		myTransform = transform;
 		
-		moveDirection.x = Random.Range(-3.0f, 3.0f);
-		moveDirection.y = Random.Range(1.5f, 5.9f);
-		moveDirection.z = -1.65f;	
+		aimPoint.x = Random.Range(-3.0f, 3.0f);
+		aimPoint.y = Random.Range(1.5f, 5.9f);
+		aimPoint.z = -1.65f;	
 		
 		// LookAt takes a world point, so pucks aim at random spots in x -3..3, y 1.5..5.9.
-		myTransform.LookAt(moveDirection);
+		myTransform.LookAt(aimPoint);
 	
 		speed = PuckSpawn.puckSpeed;
 	
