@@ -8,16 +8,16 @@ public class RecordSignalZoom : MonoBehaviour
 	
 	private bool atMiddle;
 	private bool isFinished;
-	private Vector3 initialPos;
+	private Vector3 restPos;
 	
 	
 	private void Start ()
 	{
 		myTransform = transform;
 		
-		initialPos = myTransform.position;
+		restPos = myTransform.position;
 		// Final rest spot: starting x and y, with z set to end.
-		initialPos.z = end;
+		restPos.z = end;
 	}
 
 	private void Update ()
@@ -47,7 +47,7 @@ public class RecordSignalZoom : MonoBehaviour
 
 		else
 		{
-		myTransform.position = initialPos;
+		myTransform.position = restPos;
 		isFinished = true;
 		}
 
