@@ -14,7 +14,6 @@ public class FailScreenScore : MonoBehaviour
 	
 	private float scoreCountUp;
 	private TextMesh myTextMesh;
-	private int tempInt;
 	private bool isBetter;
 
 	
@@ -75,8 +74,7 @@ public class FailScreenScore : MonoBehaviour
 			// Rises by a quarter of the score per second, so the count takes about four seconds
 			// whatever the score.
 			scoreCountUp += (NeverDestroyScript.curScore / 4f) * Time.deltaTime;
-			tempInt = (int)scoreCountUp;
-			myTextMesh.text = tempInt.ToString();
+			myTextMesh.text = ((int)scoreCountUp).ToString();
 		}
 
 		
