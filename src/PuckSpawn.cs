@@ -33,8 +33,7 @@ public class PuckSpawn : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Not called in this file; its name suggests an animation event, so it runs once per stick
-	/// swing.
+	/// Called by the stickSwing animation's event, once per stick swing.
 	/// </summary>
 	private void SpawnPuck()
 	{
